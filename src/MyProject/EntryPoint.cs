@@ -17,7 +17,7 @@ namespace MyCoolPlugin3
             m_Harmony.PatchAll();
 
             
-            Log.Verbose($"Applied all patches!");
+            Log.Verbose("Applied all patches!");
         }
     }
 }
