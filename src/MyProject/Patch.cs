@@ -25,15 +25,15 @@ namespace MyCoolPlugin3
     public static bool Replace_Customize(CB_CustomPrefab __instance, GameObject go)
         {
             // Map all transforms in this GameObject and its children by their names.
-            Dictionary<string, Transform> theMap = new Dictionary<string, Transform>();
+            Dictionary<string, Transform> transforms = new Dictionary<string, Transform>();
             Queue<Transform> bfs = new Queue<Transform>();
             bfs.Enqueue(go.transform);
             while (bfs.Count > 0)
             {
                 Transform tr = bfs.Dequeue();
-                if (!theMap.ContainsKey(tr.name))
+                if (!transforms.ContainsKey(tr.name))
                 {
-                    theMap.Add(tr.name, tr);
+                    transforms.Add(tr.name, tr);
                 }
                 else
                 {
@@ -50,20 +50,20 @@ namespace MyCoolPlugin3
             for (int i = 0; i < __instance.prefabs.Length; i++)
             {
                 sCB_CustomPrefabDef prefabDef = __instance.prefabs[i];
-                if (!theMap.ContainsKey(prefabDef.Align))
+                if (!transforms.ContainsKey(prefabDef.Align))
                 {
                     Debug.LogError("ERROR : CB_CustomPrefab : Unable to find " + prefabDef.Align);
                     continue;
                 }
 
-                var align = theMap[prefabDef.Align];
+                var align = transforms[prefabDef.Align];
 
                 GameObject instanced = GameObject.Instantiate(prefabDef.Prefab, align, false);
                 instanced.transform.localScale = Vector3.one * prefabDef.ScaleTweak;
             }
         
             // Reset dict.
-            theMap.Clear();
+            transforms.Clear();
             return false;
         }
     }
